@@ -1,0 +1,12 @@
+using WK;
+
+namespace FPRecalculaAcumuladores
+{
+    public enum TipoInformacao
+    {
+        [EnumDescricaoAttribute("Folha")]
+        Folha,
+        [EnumDescricaoAttribute("Provisão")]
+        Provisao
+    }
+}
