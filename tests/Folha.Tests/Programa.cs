@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -34,6 +35,8 @@ namespace Folha.Tests
 		[TearDown]
 		public void ApagaDados()
 		{
+			foreach (Form form in Application.OpenForms.Cast().ToList())
+				form.Dispose();
 			Directory.Delete(this.Dados, true);
 		}
 
