@@ -221,6 +221,10 @@ namespace Folha.Tests
 					((Button)dialogo.AcceptButton).PerformClick();
 				}));
 				CollectionAssert.AreEqual(new[] { "Zeca" }, Nomes(form));
+				Campo<WKGrid>(form, "wkGrid").Items[0].Selected = true;
+				Menu(form, "editarIncluirMenuItem");
+				Assert.AreEqual("Inclusão", Campo<Label>(form, "acaoLabel").Text);
+				Assert.AreEqual(string.Empty, Campo<Control>(form, "nomeTextBox").Text);
 				Campo<WKGrid>(form, "wkGrid").Items.Clear();
 				Menu(form, "exibirAtualizarMenuItem");
 				CollectionAssert.AreEqual(new[] { "Zeca" }, Nomes(form));
