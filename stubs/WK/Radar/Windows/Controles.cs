@@ -151,7 +151,7 @@ namespace WK.Radar.Windows
 		/// <summary>
 		/// Confere os dígitos verificadores do CPF ou do CNPJ; campo vazio passa.
 		/// </summary>
-		public bool EhValido()
+		private bool EhValido()
 		{
 			string numero = this.TextoNaoFormatado;
 			if (this.mascaraPadrao == TipoMascaraPadrao.Outras || numero.Length == 0)

@@ -158,7 +158,7 @@ namespace WK.Windows.Forms
 
 		public event EventHandler CommandExecute;
 
-		public List<object> Componentes { get; private set; }
+		internal List<object> Componentes { get; private set; }
 
 		/// <summary>
 		/// Texto mostrado pelos controles ligados ao comando.
