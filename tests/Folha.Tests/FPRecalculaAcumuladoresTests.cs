@@ -211,6 +211,8 @@ namespace Folha.Tests
 				CollectionAssert.AreEqual(new[] { "Campo competência inicial deve ser informada." }, Recalcula(form));
 				Periodo(form, "012026", "00/0000");
 				CollectionAssert.AreEqual(new[] { "Campo competência final deve ser informada." }, Recalcula(form));
+				Periodo(form, "012026", "132026");
+				CollectionAssert.AreEqual(new[] { "Campo competência final deve ser informada." }, Recalcula(form));
 				Campo<RadioButton>(form, "centroCustoRadioButton").Checked = true;
 				CollectionAssert.AreEqual(new[] { "Campo tipo informação deve ser informado." }, Recalcula(form));
 			});

@@ -214,7 +214,15 @@ namespace Folha.Tests
 			Executa(FPResp.EntryPoint.Main, form =>
 			{
 				Menu(form, "arquivoFecharEmpresaMenuItem");
+				Menu(form, "exibirAtualizarMenuItem");
 				CollectionAssert.IsEmpty(Nomes(form));
+				Digita(form, "nomeTextBox", "Novo");
+				Digita(form, "inscricaoMascaraTextBox", "123");
+				// Como o laço de mensagens, passa a exceção do clique a Application.OnThreadException.
+				Action ok = () => { try { Campo<Button>(form, "okButton").PerformClick(); } catch (Exception e) { Application.OnThreadException(e); } };
+				CollectionAssert.AreEqual(new[] { "Nenhuma empresa está aberta." }, Responde(ok));
+				Assert.IsTrue(form.Visible);
+				CollectionAssert.AreEqual(new[] { "Ana" }, Gravados().Select(r => r.Nome));
 				Responde(() => Menu(form, "arquivoAbrirEmpresaMenuItem"), (Action<Form>)(dialogo =>
 				{
 					dialogo.Controls.OfType<ListBox>().Single().SelectedIndex = 1;

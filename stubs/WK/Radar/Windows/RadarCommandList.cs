@@ -21,7 +21,7 @@ namespace WK.Radar.Windows
 			this.AbreEmpresaCommand = this.Cria("Abre outra empresa.", this.AbreEmpresa);
 			this.FechaEmpresaCommand = this.Cria("Fecha a empresa aberta.", this.FechaEmpresa);
 			this.SairCommand = this.Cria("Encerra o programa.", delegate { Application.Exit(); });
-			this.AtualizarCommand = this.Cria("Lê a lista de novo.", delegate { this.Grid.Atualiza(); });
+			this.AtualizarCommand = this.Cria("Lê a lista de novo.", this.Atualiza);
 			this.AlteracaoConsultaCommand = this.Cria("Mostra se o registro está em inclusão ou alteração.", null);
 			this.AlteracaoConsultaCommand.UpdateOnly = true;
 			this.IncluirCommand = this.Cria("Inclui um novo registro.", delegate { this.Grid.Editor.OnInclusao(); });
@@ -126,7 +126,18 @@ namespace WK.Radar.Windows
 		private void FechaEmpresa(object sender, EventArgs e)
 		{
 			RadarInstance.FechaEmpresa();
-			this.grid.Items.Clear();
+			this.Atualiza(sender, e);
+		}
+
+		/// <summary>
+		/// Sem empresa aberta a lista fica vazia.
+		/// </summary>
+		private void Atualiza(object sender, EventArgs e)
+		{
+			if (RadarInstance.EmpresaAtual == null)
+				this.grid.Items.Clear();
+			else
+				this.grid.Atualiza();
 		}
 
 		private void Imprime(object sender, EventArgs e)

@@ -1,6 +1,8 @@
 // Stand-in do framework WK do fabricante (que não pode ser obtido): o início de um programa
 // do Radar e o diálogo 'Abrir Empresa'. Ver README.
 using System;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using WK.Windows;
 
@@ -32,14 +34,27 @@ namespace WK.Radar.Windows
 			}
 
 			RadarInstance.AbreEmpresa(empresa);
+			Application.ThreadException += this.MostraMensagem;
 			try
 			{
 				Application.Run(form);
 			}
 			finally
 			{
+				Application.ThreadException -= this.MostraMensagem;
 				RadarInstance.Finaliza();
 			}
+		}
+
+		/// <summary>
+		/// A mensagem de um WKBizException que chega ao laço de mensagens é mostrada e o programa segue;
+		/// as outras exceções o encerram.
+		/// </summary>
+		private void MostraMensagem(object sender, ThreadExceptionEventArgs e)
+		{
+			if (!(e.Exception is WKBizException))
+				ExceptionDispatchInfo.Capture(e.Exception).Throw();
+			MessageBox.Show(e.Exception.Message, this.Nome, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 

@@ -134,6 +134,9 @@ namespace WK.Windows.Forms
 			int linha = -1;
 			documento.PrintPage += delegate(object sender, PrintPageEventArgs e)
 			{
+				// O mono desenha os centésimos de polegada da página como pontos (1/72 pol.).
+				if (Type.GetType("Mono.Runtime") != null)
+					e.Graphics.ScaleTransform(0.72f, 0.72f);
 				float altura = fonte.GetHeight(e.Graphics) + 2;
 				float y = e.MarginBounds.Top;
 				for (; y + altura < e.MarginBounds.Bottom && linha < this.Items.Count; linha++, y += altura)

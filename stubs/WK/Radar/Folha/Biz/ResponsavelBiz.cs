@@ -10,7 +10,12 @@ namespace WK.Radar.Folha.Biz
 	{
 		private static string Arquivo
 		{
-			get { return RadarInstalacao.GetDiretorioDados(Modulo.Folha, RadarInstance.EmpresaAtual.Empresa) + "responsaveis.xml"; }
+			get
+			{
+				if (RadarInstance.EmpresaAtual == null)
+					throw new WKBizException("Nenhuma empresa está aberta.", null);
+				return RadarInstalacao.GetDiretorioDados(Modulo.Folha, RadarInstance.EmpresaAtual.Empresa) + "responsaveis.xml";
+			}
 		}
 
 		public ResponsavelNovo[] Busca()

@@ -7,7 +7,7 @@ using WK.Windows.Forms;
 namespace WK.Radar.Folha.Windows
 {
 	/// <summary>
-	/// Competência MM/aaaa; '00/0000' (ou incompleta) é Competencia.MinValue.
+	/// Competência MM/aaaa; '00/0000', incompleta ou mês fora de 01 a 12 é Competencia.MinValue.
 	/// </summary>
 	public class CompetenciaTextBox : MascaraTextBox
 	{
@@ -22,9 +22,10 @@ namespace WK.Radar.Folha.Windows
 			get
 			{
 				string digitos = this.TextoNaoFormatado;
-				if (digitos.Length < 6)
+				int mes = digitos.Length < 6 ? 0 : int.Parse(digitos.Substring(0, 2));
+				if (mes < 1 || mes > 12)
 					return Competencia.MinValue;
-				return new Competencia(int.Parse(digitos.Substring(0, 2)), int.Parse(digitos.Substring(2)));
+				return new Competencia(mes, int.Parse(digitos.Substring(2)));
 			}
 		}
 	}
