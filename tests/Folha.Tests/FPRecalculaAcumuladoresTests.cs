@@ -259,15 +259,20 @@ namespace Folha.Tests
 		[Test]
 		public void RecalculaInformacoesFolhaSomandoPorTipoEColetandoOcorrencias()
 		{
-			this.Grava("fopa0126.xml", Colecao(1, Folha(1, 3000, 200, 0), Folha(3, 500)));
+			// o evento 4 da tabela 7 não se confunde com o evento 2 da tabela 1 (7 ^ 4 == 1 ^ 2)
+			FolhaFuncionario ana = Folha(1, 3000, 200, 0);
+			ana.EventosCalculados.Add(new EventoCalculado { IdEvento = 4, IdTabelaEventos = 7, ValorCalculado = 40 });
+			Evento tabela7 = Evento(4, TipoEvento.Vantagem, "Salario", TipoOperacao.Adicao);
+			tabela7.IdTabelaEventos = 7;
+			this.Grava("fopa0126.xml", Colecao(1, ana, Folha(3, 500)));
 			this.Grava("fopa0326.xml", Colecao(3, Folha(1, 10)));
 			this.Grava("eventos.xml", Evento(1, TipoEvento.Provento, "Salario", TipoOperacao.Adicao), Evento(2, TipoEvento.Desconto, "Falta", TipoOperacao.Subtracao),
-				Evento(3, TipoEvento.Vantagem, "Salario", TipoOperacao.Adicao));
+				Evento(3, TipoEvento.Vantagem, "Salario", TipoOperacao.Adicao), tabela7);
 			Assert.IsTrue(new RecalculaDataService().RecalculaFolhaInfo(this.empresa, new Competencia(1, 2026), new Competencia(2, 2026), TipoFolha.Mensal, Espera()));
 
 			List<FolhaFuncionarioInfo> infos = this.Le<FolhaFuncionarioInfo>("infofolha.xml");
-			CollectionAssert.AreEquivalent(new[] { "1 SalarioMinimo Valor=3000", "1 Afastamento Valor=200",
-				"1 Totalizadores TotalProventos=3000 TotalDescontos=200 TotalVantagens=0 TotalOutros=0",
+			CollectionAssert.AreEquivalent(new[] { "1 SalarioMinimo Valor=3040", "1 Afastamento Valor=200",
+				"1 Totalizadores TotalProventos=3000 TotalDescontos=200 TotalVantagens=40 TotalOutros=0",
 				"3 Totalizadores TotalProventos=0 TotalDescontos=0 TotalVantagens=0 TotalOutros=0" },
 				infos.Select(i => i.IdFuncionario + " " + i.TipoInformacao + string.Concat(i.Valores.Select(v => " " + v.Tipo + "=" + v.Valor.ToString("0")))));
 		}

@@ -217,7 +217,7 @@ namespace FPRecalculaAcumuladores
             Evento evento = null;
             try
             {
-                evento = this.HashEventos[eventoCalculado.IdTabelaEventos ^ eventoCalculado.IdEvento] as Evento;
+                evento = this.HashEventos[eventoCalculado.IdTabelaEventos + "/" + eventoCalculado.IdEvento] as Evento;
                 if (evento == null)
                 {
                     // verifica se o evento calculado existe na tabela usada na composição da folha (Natalina, Mensal)
@@ -226,7 +226,7 @@ namespace FPRecalculaAcumuladores
                     {
                         return null;
                     }
-                    this.HashEventos.Add(eventoCalculado.IdTabelaEventos ^ eventoCalculado.IdEvento, evento);
+                    this.HashEventos.Add(eventoCalculado.IdTabelaEventos + "/" + eventoCalculado.IdEvento, evento);
                 }
 
                 regra = this.HashRegras[evento.Regra] as Regra;
