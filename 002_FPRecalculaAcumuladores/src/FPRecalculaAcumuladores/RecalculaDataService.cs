@@ -221,7 +221,7 @@ namespace FPRecalculaAcumuladores
                 if (evento == null)
                 {
                     // verifica se o evento calculado existe na tabela usada na composição da folha (Natalina, Mensal)
-                    evento = contexto.EventoBiz.Le(eventoCalculado.IdEvento) as Evento;
+                    evento = contexto.EventoBiz.Le(eventoCalculado.IdEvento);
                     if (evento == null)
                     {
                         return null;
@@ -352,10 +352,10 @@ namespace FPRecalculaAcumuladores
                                 /*
                                 * Se a Folha for retornada por um cache a coleção de informações será nula
                                 */
-                                FolhaFuncionarioInfoFiltro fFilter = new FolhaFuncionarioInfoFiltro();
-                                fFilter.AdicionaCalculo(calculo.Id);
-                                fFilter.AdicionaFuncionario(funcionario.Id);
-                                folhaFuncionarioInfoCollection = new FolhaFuncionarioInfoCollection(DataServiceInfoFolha.Busca(empresa, fFilter));
+                                FolhaFuncionarioInfoFiltro folhaFuncionarioInfoFiltro = new FolhaFuncionarioInfoFiltro();
+                                folhaFuncionarioInfoFiltro.AdicionaCalculo(calculo.Id);
+                                folhaFuncionarioInfoFiltro.AdicionaFuncionario(funcionario.Id);
+                                folhaFuncionarioInfoCollection = new FolhaFuncionarioInfoCollection(DataServiceInfoFolha.Busca(empresa, folhaFuncionarioInfoFiltro));
                                 if (folhaFuncionarioInfoCollection != null && folhaFuncionarioInfoCollection.Count > 0)
                                 {
                                     folhaFuncionario.AdicionaFolhaFuncionarioInfo(folhaFuncionarioInfoCollection);
@@ -510,21 +510,21 @@ namespace FPRecalculaAcumuladores
         private void GeraValoresAcumuladores(AbreEmpresaResult empresa, ref FolhaFuncionario folha, TipoAcumulador tipoAcumulador)
         {
             // Totalizador gerado para substituir o existente
-            Totalizador totalizadorA = new Totalizador(tipoAcumulador);
-            totalizadorA.Competencia = folha.Competencia;
-            totalizadorA.IdFuncionario = folha.IdFuncionario;
+            Totalizador totalizadorNovo = new Totalizador(tipoAcumulador);
+            totalizadorNovo.Competencia = folha.Competencia;
+            totalizadorNovo.IdFuncionario = folha.IdFuncionario;
 
             //Totalizador Antigo que sera reaproveitado para manter referencia e valores calculados
             Totalizador totalizadorAntigo = new Totalizador();
-            foreach (Totalizador totalExist in folha.GetTotalizadores())
+            foreach (Totalizador totalizadorExistente in folha.GetTotalizadores())
             {
-                if (totalExist.TipoAcumulador == tipoAcumulador)
+                if (totalizadorExistente.TipoAcumulador == tipoAcumulador)
                 {
-                    totalizadorAntigo = new Totalizador(totalExist);
+                    totalizadorAntigo = new Totalizador(totalizadorExistente);
                     break;
                 }
             }
-            folha.RemoveTotalizador(totalizadorA);
+            folha.RemoveTotalizador(totalizadorNovo);
 
             foreach (EventoCalculado eventoCalculado in folha.GetEventosCalculados())
             {
@@ -534,17 +534,17 @@ namespace FPRecalculaAcumuladores
                     continue;
                 }
                 // caso seja autonomo ignora alguns totalizadores
-                Funcionario fun = this.DataServiceFuncionario.Le(empresa, folha.IdFuncionario);
-                if (fun == null)
+                Funcionario funcionario = this.DataServiceFuncionario.Le(empresa, folha.IdFuncionario);
+                if (funcionario == null)
                 {
                     continue;
                 }
-                FuncionarioFolhaInformacaoAdicional infoFolhaAdc = fun.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
-                if (infoFolhaAdc == null)
+                FuncionarioFolhaInformacaoAdicional informacaoAdicional = funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
+                if (informacaoAdicional == null)
                 {
                     continue;
                 }
-                if (infoFolhaAdc.CodigoCategoria == 11 && (
+                if (informacaoAdicional.CodigoCategoria == 11 && (
                     tipoAcumulador == TipoAcumulador.INSS || tipoAcumulador == TipoAcumulador.INSSIndenizajuiz
                     || tipoAcumulador == TipoAcumulador.INSSAutonomo || tipoAcumulador == TipoAcumulador.FGTS
                     || tipoAcumulador == TipoAcumulador.INSS139salario || tipoAcumulador == TipoAcumulador.FGTSAviso
@@ -555,20 +555,20 @@ namespace FPRecalculaAcumuladores
                 // Contabiliza valores para evento de diferenças dos 13º IRRF e INSS
                 if (tipoAcumulador == TipoAcumulador.I13SalarioIRRFDiferencas && evento.Regra.Contains("WK.Radar.Folha.Regras.RegraIRRF13SalarioDiferencas, WK.Radar.Folha.Regras"))
                 {
-                    totalizadorA.ValorCalculado += eventoCalculado.ValorCalculado;
+                    totalizadorNovo.ValorCalculado += eventoCalculado.ValorCalculado;
                 }
                 else if (tipoAcumulador == TipoAcumulador.I13SalarioINSSDiferencas && evento.Regra.Contains("WK.Radar.Folha.Regras.RegraINSS13SalarioDiferencas, WK.Radar.Folha.Regras"))
                 {
-                    totalizadorA.ValorCalculado += eventoCalculado.ValorCalculado;
+                    totalizadorNovo.ValorCalculado += eventoCalculado.ValorCalculado;
                 }
 
                 // Calculo de valores
                 TipoOperacao operacao = TipoOperacao.Ignorar;
-                foreach (Acumulador acumu in evento.GetAcumuladores())
+                foreach (Acumulador acumulador in evento.GetAcumuladores())
                 {
-                    if (acumu.Tipo == tipoAcumulador)
+                    if (acumulador.Tipo == tipoAcumulador)
                     {
-                        operacao = acumu.Operacao;
+                        operacao = acumulador.Operacao;
                     }
                 }
 
@@ -576,14 +576,14 @@ namespace FPRecalculaAcumuladores
                 {
                     if (operacao == TipoOperacao.Adicao)
                     {
-                        totalizadorA.ValorAcumulado += eventoCalculado.ValorCalculado;
+                        totalizadorNovo.ValorAcumulado += eventoCalculado.ValorCalculado;
                     }
                     else if (operacao == TipoOperacao.Subtracao)
                     {
-                        totalizadorA.ValorAcumulado -= eventoCalculado.ValorCalculado;
+                        totalizadorNovo.ValorAcumulado -= eventoCalculado.ValorCalculado;
                         // Zera o saldo negativo
-                        if (totalizadorA.ValorAcumulado < 0)
-                            totalizadorA.ValorAcumulado = 0;
+                        if (totalizadorNovo.ValorAcumulado < 0)
+                            totalizadorNovo.ValorAcumulado = 0;
 
                     }
                     else
@@ -595,13 +595,13 @@ namespace FPRecalculaAcumuladores
                 }
             }
 
-            if (totalizadorA.ValorAcumulado != 0)
+            if (totalizadorNovo.ValorAcumulado != 0)
             {
-                totalizadorA.ValorBase = totalizadorAntigo.ValorBase;
-                totalizadorA.ValorCalculado += totalizadorAntigo.ValorCalculado;
-                totalizadorA.Referencia = totalizadorAntigo.Referencia;
+                totalizadorNovo.ValorBase = totalizadorAntigo.ValorBase;
+                totalizadorNovo.ValorCalculado += totalizadorAntigo.ValorCalculado;
+                totalizadorNovo.Referencia = totalizadorAntigo.Referencia;
             }
-            folha.AdicionaTotalizador(totalizadorA);
+            folha.AdicionaTotalizador(totalizadorNovo);
         }
         #endregion
     }
