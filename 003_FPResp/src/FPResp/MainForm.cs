@@ -35,7 +35,7 @@ namespace FPResp
 		private System.Windows.Forms.MenuItem editarMenuItem;
 		private System.Windows.Forms.MenuItem editarRecortarMenuItem;
 		private System.Windows.Forms.MenuItem editarCopiarMenuItem;
-		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem editarColarMenuItem;
 		private System.Windows.Forms.MenuItem editarIncluirMenuItem;
 		private System.Windows.Forms.MenuItem exibirMenuItem;
 		private System.Windows.Forms.MenuItem exibirBarraStatusMenuItem;
@@ -66,9 +66,9 @@ namespace FPResp
 		private System.Windows.Forms.Panel dataPanel;
 		private System.Windows.Forms.GroupBox contatoGroupBox;
 		private WK.Radar.Windows.MascaraTextBox inscricaoContatoTextBox;
-		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Label inscricaoContatoLabel;
 		private WK.Windows.Forms.DataTextBox dataNascimentoTextBox;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label nascimentoLabel;
 		private System.Windows.Forms.Label contatoLabel;
 		private WK.Windows.Forms.WKTextBox contatoTextBox;
 		private WK.Windows.Forms.WKTextBox emailTextBox;
@@ -119,8 +119,7 @@ namespace FPResp
 			//
 			// Necessário para suporte ao Designer do Windows Forms
 			//
-			ResponsavelRegistroEditor editor = new ResponsavelRegistroEditor();
-			Editor = editor;
+			Editor = new ResponsavelRegistroEditor();
 			InitializeComponent();
 
 			this.WKInitializeForm();
@@ -226,7 +225,7 @@ namespace FPResp
 			this.editarMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarRecortarMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarCopiarMenuItem = new System.Windows.Forms.MenuItem();
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.editarColarMenuItem = new System.Windows.Forms.MenuItem();
 			this.separator3MenuItem = new System.Windows.Forms.MenuItem();
 			this.editarIncluirMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarExcluirMenuItem = new System.Windows.Forms.MenuItem();
@@ -245,9 +244,9 @@ namespace FPResp
 			this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
 			this.contatoGroupBox = new System.Windows.Forms.GroupBox();
 			this.inscricaoContatoTextBox = new WK.Radar.Windows.MascaraTextBox();
-			this.label2 = new System.Windows.Forms.Label();
+			this.inscricaoContatoLabel = new System.Windows.Forms.Label();
 			this.dataNascimentoTextBox = new WK.Windows.Forms.DataTextBox();
-			this.label1 = new System.Windows.Forms.Label();
+			this.nascimentoLabel = new System.Windows.Forms.Label();
 			this.contatoLabel = new System.Windows.Forms.Label();
 			this.contatoTextBox = new WK.Windows.Forms.WKTextBox();
 			this.emailTextBox = new WK.Windows.Forms.WKTextBox();
@@ -455,7 +454,7 @@ namespace FPResp
 			this.editarMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																							this.editarRecortarMenuItem,
 																							this.editarCopiarMenuItem,
-																							this.menuItem3,
+																							this.editarColarMenuItem,
 																							this.separator3MenuItem,
 																							this.editarIncluirMenuItem,
 																							this.editarExcluirMenuItem,
@@ -476,12 +475,12 @@ namespace FPResp
 			this.editarCopiarMenuItem.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
 			this.editarCopiarMenuItem.Text = "&Copiar";
 			// 
-			// menuItem3
+			// editarColarMenuItem
 			// 
-			this.radarCommandList.SetCommand(this.menuItem3, null);
-			this.menuItem3.Index = 2;
-			this.menuItem3.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
-			this.menuItem3.Text = "Co&lar";
+			this.radarCommandList.SetCommand(this.editarColarMenuItem, null);
+			this.editarColarMenuItem.Index = 2;
+			this.editarColarMenuItem.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
+			this.editarColarMenuItem.Text = "Co&lar";
 			// 
 			// separator3MenuItem
 			// 
@@ -602,9 +601,9 @@ namespace FPResp
 			this.formDataBinder.SetBindProperty(this.contatoGroupBox, null);
 			this.radarCommandList.SetCommand(this.contatoGroupBox, null);
 			this.contatoGroupBox.Controls.Add(this.inscricaoContatoTextBox);
-			this.contatoGroupBox.Controls.Add(this.label2);
+			this.contatoGroupBox.Controls.Add(this.inscricaoContatoLabel);
 			this.contatoGroupBox.Controls.Add(this.dataNascimentoTextBox);
-			this.contatoGroupBox.Controls.Add(this.label1);
+			this.contatoGroupBox.Controls.Add(this.nascimentoLabel);
 			this.contatoGroupBox.Controls.Add(this.contatoLabel);
 			this.contatoGroupBox.Controls.Add(this.contatoTextBox);
 			this.contatoGroupBox.Controls.Add(this.emailTextBox);
@@ -636,19 +635,19 @@ namespace FPResp
 			this.inscricaoContatoTextBox.TipoDigito = WK.Radar.Windows.TipoDigito.NaoNegativo;
 			this.inscricaoContatoTextBox.ValidaZero = false;
 			// 
-			// label2
+			// inscricaoContatoLabel
 			// 
-			this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.VisualEdit);
-			this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.ReadWrite);
-			this.formDataBinder.SetBindProperty(this.label2, null);
-			this.radarCommandList.SetCommand(this.label2, null);
-			this.label2.Location = new System.Drawing.Point(599, 13);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(30, 24);
-			this.label2.TabIndex = 2;
-			this.label2.Text = "CPF:";
-			this.label2.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+			this.inscricaoContatoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.formDataBinder.SetBindActions(this.inscricaoContatoLabel, WK.Windows.Forms.DataBindActions.VisualEdit);
+			this.formDataBinder.SetBindFormat(this.inscricaoContatoLabel, WK.Windows.Forms.DataBindFormat.ReadWrite);
+			this.formDataBinder.SetBindProperty(this.inscricaoContatoLabel, null);
+			this.radarCommandList.SetCommand(this.inscricaoContatoLabel, null);
+			this.inscricaoContatoLabel.Location = new System.Drawing.Point(599, 13);
+			this.inscricaoContatoLabel.Name = "inscricaoContatoLabel";
+			this.inscricaoContatoLabel.Size = new System.Drawing.Size(30, 24);
+			this.inscricaoContatoLabel.TabIndex = 2;
+			this.inscricaoContatoLabel.Text = "CPF:";
+			this.inscricaoContatoLabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
 			// 
 			// dataNascimentoTextBox
 			// 
@@ -663,19 +662,19 @@ namespace FPResp
 			this.dataNascimentoTextBox.TabIndex = 7;
 			this.dataNascimentoTextBox.Text = "00/00/0000";
 			// 
-			// label1
+			// nascimentoLabel
 			// 
-			this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.VisualEdit);
-			this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.ReadWrite);
-			this.formDataBinder.SetBindProperty(this.label1, null);
-			this.radarCommandList.SetCommand(this.label1, null);
-			this.label1.Location = new System.Drawing.Point(523, 41);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(112, 23);
-			this.label1.TabIndex = 6;
-			this.label1.Text = "Data de Nascimento:";
-			this.label1.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+			this.nascimentoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.formDataBinder.SetBindActions(this.nascimentoLabel, WK.Windows.Forms.DataBindActions.VisualEdit);
+			this.formDataBinder.SetBindFormat(this.nascimentoLabel, WK.Windows.Forms.DataBindFormat.ReadWrite);
+			this.formDataBinder.SetBindProperty(this.nascimentoLabel, null);
+			this.radarCommandList.SetCommand(this.nascimentoLabel, null);
+			this.nascimentoLabel.Location = new System.Drawing.Point(523, 41);
+			this.nascimentoLabel.Name = "nascimentoLabel";
+			this.nascimentoLabel.Size = new System.Drawing.Size(112, 23);
+			this.nascimentoLabel.TabIndex = 6;
+			this.nascimentoLabel.Text = "Data de Nascimento:";
+			this.nascimentoLabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
 			// 
 			// contatoLabel
 			// 

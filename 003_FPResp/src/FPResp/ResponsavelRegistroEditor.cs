@@ -43,17 +43,17 @@ namespace FPResp
 		
 		private void OnGravaRegistros(object sender, RegistroEventArgs e)
 		{
-				RegistroCollection temp = new RegistroCollection();
+				RegistroCollection gravados = new RegistroCollection();
 				Object[] editados = e.Registros.GetEditados();
 				Object[] iniciais = e.Registros.GetIniciais();
 				for (int i = 0; i < editados.Length; i++)
 				{
 					ResponsavelNovo responsavel = (ResponsavelNovo)editados[i];
 					responsavelBiz.Grava(ref responsavel);
-					temp.Add(new Registro(iniciais[i],responsavel));
+					gravados.Add(new Registro(iniciais[i],responsavel));
 				}
 				e.Registros.Clear();
-				e.Registros.AddRange(temp);
+				e.Registros.AddRange(gravados);
 		}
 
 		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
