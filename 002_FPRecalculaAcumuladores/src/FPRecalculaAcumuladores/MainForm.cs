@@ -24,19 +24,19 @@ namespace FPRecalculaAcumuladores
 	{
 		private System.ComponentModel.IContainer components;
 		private Button RecalculaButton;
-		private Label label1;
-		private Label label2;
-		private Label label3;
+		private Label tipoAcumuladorLabel;
+		private Label competenciaInicialLabel;
+		private Label competenciaFinalLabel;
 		private TipoFolhaComboBox tipoFolhaComboBox;
 		private CompetenciaTextBox competenciaInicialTextBox;
 		private CompetenciaTextBox competenciaFinalTextBox;
 		private RadioButton acumuladoresRadioButton;
 		private RadioButton folhaInfoRadioButton;
-		private Label label4;
+		private Label tipoFolhaLabel;
 		private BaseCheckableTextBox acumuladoresCheckable;
 		private EmpresasFiliaisTreeView empresasFiliaisTreeView;
 		private RadioButton centroCustoRadioButton;
-		private Label label5;
+		private Label tipoInformacaoLabel;
 		private FormValidator formValidator;
 		private WK.Windows.Forms.Validators.CustomValidator customValidator;
         private BaseCheckableTextBox tipoInformacaoCheckBox;
@@ -306,16 +306,16 @@ namespace FPRecalculaAcumuladores
 		{
             this.components = new System.ComponentModel.Container();
             this.RecalculaButton = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.tipoAcumuladorLabel = new System.Windows.Forms.Label();
+            this.competenciaInicialLabel = new System.Windows.Forms.Label();
+            this.competenciaFinalLabel = new System.Windows.Forms.Label();
             this.acumuladoresRadioButton = new System.Windows.Forms.RadioButton();
             this.folhaInfoRadioButton = new System.Windows.Forms.RadioButton();
-            this.label4 = new System.Windows.Forms.Label();
+            this.tipoFolhaLabel = new System.Windows.Forms.Label();
             this.acumuladoresCheckable = new WK.Windows.Forms.BaseCheckableTextBox();
             this.empresasFiliaisTreeView = new WK.Radar.Windows.EmpresasFiliaisTreeView();
             this.centroCustoRadioButton = new System.Windows.Forms.RadioButton();
-            this.label5 = new System.Windows.Forms.Label();
+            this.tipoInformacaoLabel = new System.Windows.Forms.Label();
             this.tipoInformacaoCheckBox = new WK.Windows.Forms.BaseCheckableTextBox();
             this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
             this.customValidator = new WK.Windows.Forms.Validators.CustomValidator();
@@ -336,32 +336,32 @@ namespace FPRecalculaAcumuladores
             this.RecalculaButton.UseVisualStyleBackColor = true;
             this.RecalculaButton.Click += new System.EventHandler(this.RecalculaButton_Click);
             // 
-            // label1
+            // tipoAcumuladorLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(13, 48);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(89, 13);
-            this.label1.TabIndex = 4;
-            this.label1.Text = "Tipo acumulador:";
+            this.tipoAcumuladorLabel.AutoSize = true;
+            this.tipoAcumuladorLabel.Location = new System.Drawing.Point(13, 48);
+            this.tipoAcumuladorLabel.Name = "tipoAcumuladorLabel";
+            this.tipoAcumuladorLabel.Size = new System.Drawing.Size(89, 13);
+            this.tipoAcumuladorLabel.TabIndex = 4;
+            this.tipoAcumuladorLabel.Text = "Tipo acumulador:";
             // 
-            // label2
+            // competenciaInicialLabel
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(13, 99);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(101, 13);
-            this.label2.TabIndex = 12;
-            this.label2.Text = "Competência inicial:";
+            this.competenciaInicialLabel.AutoSize = true;
+            this.competenciaInicialLabel.Location = new System.Drawing.Point(13, 99);
+            this.competenciaInicialLabel.Name = "competenciaInicialLabel";
+            this.competenciaInicialLabel.Size = new System.Drawing.Size(101, 13);
+            this.competenciaInicialLabel.TabIndex = 12;
+            this.competenciaInicialLabel.Text = "Competência inicial:";
             // 
-            // label3
+            // competenciaFinalLabel
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(13, 123);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(94, 13);
-            this.label3.TabIndex = 14;
-            this.label3.Text = "Competência final:";
+            this.competenciaFinalLabel.AutoSize = true;
+            this.competenciaFinalLabel.Location = new System.Drawing.Point(13, 123);
+            this.competenciaFinalLabel.Name = "competenciaFinalLabel";
+            this.competenciaFinalLabel.Size = new System.Drawing.Size(94, 13);
+            this.competenciaFinalLabel.TabIndex = 14;
+            this.competenciaFinalLabel.Text = "Competência final:";
             // 
             // acumuladoresRadioButton
             // 
@@ -387,15 +387,15 @@ namespace FPRecalculaAcumuladores
             this.folhaInfoRadioButton.Visible = false;
             this.folhaInfoRadioButton.Click += new System.EventHandler(this.SelecionouTipo);
             // 
-            // label4
+            // tipoFolhaLabel
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(13, 72);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(57, 13);
-            this.label4.TabIndex = 5;
-            this.label4.Text = "Tipo folha:";
-            this.label4.Visible = false;
+            this.tipoFolhaLabel.AutoSize = true;
+            this.tipoFolhaLabel.Location = new System.Drawing.Point(13, 72);
+            this.tipoFolhaLabel.Name = "tipoFolhaLabel";
+            this.tipoFolhaLabel.Size = new System.Drawing.Size(57, 13);
+            this.tipoFolhaLabel.TabIndex = 5;
+            this.tipoFolhaLabel.Text = "Tipo folha:";
+            this.tipoFolhaLabel.Visible = false;
             // 
             // acumuladoresCheckable
             // 
@@ -439,14 +439,14 @@ namespace FPRecalculaAcumuladores
             this.centroCustoRadioButton.UseVisualStyleBackColor = true;
             this.centroCustoRadioButton.CheckedChanged += new System.EventHandler(this.SelecionouTipo);
             // 
-            // label5
+            // tipoInformacaoLabel
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(13, 72);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(86, 13);
-            this.label5.TabIndex = 6;
-            this.label5.Text = "Tipo informação:";
+            this.tipoInformacaoLabel.AutoSize = true;
+            this.tipoInformacaoLabel.Location = new System.Drawing.Point(13, 72);
+            this.tipoInformacaoLabel.Name = "tipoInformacaoLabel";
+            this.tipoInformacaoLabel.Size = new System.Drawing.Size(86, 13);
+            this.tipoInformacaoLabel.TabIndex = 6;
+            this.tipoInformacaoLabel.Text = "Tipo informação:";
             // 
             // tipoInformacaoCheckBox
             // 
@@ -509,19 +509,19 @@ namespace FPRecalculaAcumuladores
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(357, 362);
-            this.Controls.Add(this.label5);
+            this.Controls.Add(this.tipoInformacaoLabel);
             this.Controls.Add(this.tipoInformacaoCheckBox);
             this.Controls.Add(this.centroCustoRadioButton);
             this.Controls.Add(this.empresasFiliaisTreeView);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.tipoFolhaLabel);
             this.Controls.Add(this.folhaInfoRadioButton);
             this.Controls.Add(this.acumuladoresRadioButton);
             this.Controls.Add(this.competenciaFinalTextBox);
             this.Controls.Add(this.competenciaInicialTextBox);
             this.Controls.Add(this.tipoFolhaComboBox);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.competenciaFinalLabel);
+            this.Controls.Add(this.competenciaInicialLabel);
+            this.Controls.Add(this.tipoAcumuladorLabel);
             this.Controls.Add(this.RecalculaButton);
             this.Controls.Add(this.acumuladoresCheckable);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
